@@ -1,0 +1,11 @@
+using System;
+
+namespace ZK1404
+{
+    internal class AssemblyInfoAttribute : Attribute
+    {
+        public AssemblyInfoAttribute(string str)
+        {
+        }
+    }
+}
