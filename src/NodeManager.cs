@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using zkemkeeper;
 
@@ -129,16 +130,16 @@ namespace ZK1404
 		}
 
 		/// <summary>
-		/// The upload pass connects to each row not marked by the check pass, picks a firmware file
+		/// The upload pass connects to each row the check pass connected, picks a firmware file
 		/// from the identity prefix, uploads it, and restarts the device on success.
 		/// </summary>
 		private void RegisterSolution(object sender, EventArgs e)
 		{
 			for (int i = AspectContext.SelectConfig(804); i < this.lastManager.RowCount; i += AspectContext.SelectConfig(860))
 			{
-				// Rows whose status equals the value the check pass writes after a successful
-				// connect are skipped. Every other row is connected and processed here.
-				if (!this.lastManager[DatabaseManager.QuoteLine(2309), i].Value.ToString().Equals(DatabaseManager.QuoteLine(2377)))
+				// Only rows whose status equals the value the check pass writes after a successful
+				// connect are processed, since only that connect fills in their identity.
+				if (this.lastManager[DatabaseManager.QuoteLine(2309), i].Value.ToString().Equals(DatabaseManager.QuoteLine(2377)))
 				{
 					if (this.lastManager[DatabaseManager.QuoteLine(2353), i].Value.ToString().Equals(""))
 					{
@@ -303,6 +304,58 @@ namespace ZK1404
 					rows.Add(values);
 				}
 			}
+		}
+
+		/// <summary>
+		/// An address is valid when it has four dot-separated parts, each a whole number from 0
+		/// to 255.
+		/// </summary>
+		private bool DetachView(string address)
+		{
+			string[] parts = address.Split('.');
+			if (parts.Length != 4)
+			{
+				return false;
+			}
+			foreach (string part in parts)
+			{
+				byte value;
+				if (!byte.TryParse(part, NumberStyles.None, CultureInfo.InvariantCulture, out value))
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// This family's firmware file, named as the others are, goes to the connected device as
+		/// a file; the restart that follows decides the result.
+		/// </summary>
+		private bool ExitBitmap()
+		{
+			if (this.childFont.SendFile(this.previousOutput, string.Concat(Application.StartupPath, DatabaseManager.QuoteLine(2726), DatabaseManager.QuoteLine(2593), DatabaseManager.QuoteLine(2739))))
+			{
+				return this.childFont.RestartDevice(this.previousOutput);
+			}
+			return false;
+		}
+
+		private void SearchBuilder(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = "Excel (*.xls;*.xlsx)|*.xls;*.xlsx";
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					this.CheckProcess(dialog.FileName);
+				}
+			}
+		}
+
+		private void ProcessRegistry(object sender, EventArgs e)
+		{
+			this.Close();
 		}
 
 		/// <summary>
@@ -531,7 +584,7 @@ namespace ZK1404
 			this.valuesID.FillWeight = AspectContext.DisableComponent(2252);
 			this.valuesID.HeaderText = DatabaseManager.QuoteLine(4674);
 			// This column holds the per-row status. The upload pass compares it against the value
-			// written after a successful connect to decide which rows to skip.
+			// written after a successful connect to decide which rows to process.
 			this.valuesID.Name = DatabaseManager.QuoteLine(2309);
 			this.valuesID.ReadOnly = (AspectContext.SelectConfig(2256) != 0);
 			this.valuesID.Width = AspectContext.SelectConfig(2260);
