@@ -296,10 +296,16 @@ namespace ZK1404
             DataTable result = VectorLoader.ClearView();
             SolutionConverter.ClearView(lastManager, AspectContext.SelectConfig(544));
             ToolboxToken.ClearView(lastManager, sql);
-            QueueToken.ClearView(messageHandle, result);
-            if (flag2)
+            try
             {
-                this.RegisterSolution();
+                QueueToken.ClearView(messageHandle, result);
+            }
+            finally
+            {
+                if (flag2)
+                {
+                    this.RegisterSolution();
+                }
             }
             return result;
         }
@@ -314,10 +320,16 @@ namespace ZK1404
             }
             DataSet result = ActionTable.ClearView();
             ToolboxToken.ClearView(lastManager, sql);
-            ProjectEventArgs.ClearView(messageHandle, result, DatabaseManager.QuoteLine(1551));
-            if (flag2)
+            try
             {
-                this.RegisterSolution();
+                ProjectEventArgs.ClearView(messageHandle, result, DatabaseManager.QuoteLine(1551));
+            }
+            finally
+            {
+                if (flag2)
+                {
+                    this.RegisterSolution();
+                }
             }
             return result;
         }
@@ -343,10 +355,16 @@ namespace ZK1404
             }
             DataTable a = VectorLoader.ClearView();
             ToolboxToken.ClearView(lastManager, sql);
-            QueueToken.ClearView(messageHandle, a);
-            if (flag2)
+            try
             {
-                this.RegisterSolution();
+                QueueToken.ClearView(messageHandle, a);
+            }
+            finally
+            {
+                if (flag2)
+                {
+                    this.RegisterSolution();
+                }
             }
             if (TreeNodeContext.ClearView(DialogSerializer.ClearView(a)) > AspectContext.SelectConfig(580))
             {
@@ -376,10 +394,10 @@ namespace ZK1404
                 {
                     DomainFactory.ClearView(command);
                 }
-            }
-            if (flag2)
-            {
-                this.RegisterSolution();
+                if (flag2)
+                {
+                    this.RegisterSolution();
+                }
             }
             return num;
         }
@@ -390,8 +408,15 @@ namespace ZK1404
             SqlCommand sqlCommand = ViewContext.ClearView(sql, connection);
             DeviceAttribute.ClearView(DeploymentType.ClearView(sqlCommand), Editor.ClearView(LC, mc2));
             MenuEventArgs.ClearView(connection);
-            Emulator.ClearView(sqlCommand);
-            TextFileManager.ClearView(connection);
+            try
+            {
+                Emulator.ClearView(sqlCommand);
+            }
+            finally
+            {
+                TextFileManager.ClearView(connection);
+                DomainFactory.ClearView(sqlCommand);
+            }
         }
 
         public void RegisterSolution()
@@ -453,6 +478,7 @@ namespace ZK1404
             }
             catch (Exception)
             {
+                RegisterSolution();
                 result = AspectContext.SelectConfig(716) != 0;
             }
             return result;

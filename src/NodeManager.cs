@@ -41,7 +41,7 @@ namespace ZK1404
 				this.urlCount.Text = DatabaseManager.QuoteLine(2306);
 			}
 			// The identity and status cells get empty strings rather than null, because the check
-			// and upload passes call ToString on every cell they read.
+			// and upload passes read every cell as text.
 			DataGridViewRowCollection rows = this.lastManager.Rows;
 			object[] values = new object[AspectContext.SelectConfig(732)];
 			values[AspectContext.SelectConfig(736)] = this.dataSet.Text;
@@ -139,7 +139,7 @@ namespace ZK1404
 			{
 				// Only rows whose status equals the value the check pass writes after a successful
 				// connect are processed, since only that connect fills in their identity.
-				if (this.lastManager[DatabaseManager.QuoteLine(2309), i].Value.ToString().Equals(DatabaseManager.QuoteLine(2377)))
+				if (Convert.ToString(this.lastManager[DatabaseManager.QuoteLine(2309), i].Value).Equals(DatabaseManager.QuoteLine(2377)))
 				{
 					if (this.lastManager[DatabaseManager.QuoteLine(2353), i].Value.ToString().Equals(""))
 					{
@@ -150,9 +150,9 @@ namespace ZK1404
 					if (this.keywordsID)
 					{
 						string text = "";
-						// The identity cell must hold a value, because ToString on a null Value
-						// throws. Rows added by SaveSolution start with an empty string there.
-						string macPrefix = this.lastManager[DatabaseManager.QuoteLine(2386), i].Value.ToString();
+						// An identity cell with no value, as the database import leaves it, reads as
+						// an empty string and so matches no prefix.
+						string macPrefix = Convert.ToString(this.lastManager[DatabaseManager.QuoteLine(2386), i].Value);
 						// Only a fixed slice of the stored identity is compared, and only when the
 						// value is longer than the configured length. Shorter values are compared
 						// whole.
@@ -186,6 +186,7 @@ namespace ZK1404
 							{
 								this.lastManager[DatabaseManager.QuoteLine(2309), i].Value = DatabaseManager.QuoteLine(2640);
 							}
+							this.childFont.Disconnect();
 							// The continue statements skip the upload and the progress update at
 							// the end of the loop body, so the progress label still shows an
 							// earlier row.
@@ -194,6 +195,7 @@ namespace ZK1404
 						else
 						{
 							this.lastManager[DatabaseManager.QuoteLine(2309), i].Value = DatabaseManager.QuoteLine(2640);
+							this.childFont.Disconnect();
 							continue;
 						}
 						// The status is shown and the UI pumped before UpdateFirmware, because
@@ -221,6 +223,7 @@ namespace ZK1404
 						{
 							this.lastManager[DatabaseManager.QuoteLine(2309), i].Value = DatabaseManager.QuoteLine(2781);
 						}
+						this.childFont.Disconnect();
 					}
 					else
 					{

@@ -137,7 +137,10 @@ namespace ZK1404.Tests
         public void UploadFlashesOnlyTheCheckedRowsByTheirMacFamily()
         {
             WriteDevices("127.0.0.1|4370|0|" + Q(2515) + "|f|p|s", "127.0.0.2|4370|0|" + Q(2528) + "|f|p|s", "127.0.0.3|4370|0|" + Q(2593) + "|f|p|s", "127.0.0.4|4370|0|00:17:61:10:AA|f|p|s");
-            this.AddRows("127.0.0.1 4370 0", "127.0.0.2 4370 0", "127.0.0.3 4370 0", "127.0.0.4 4370 0", "127.0.0.5 4370 0");
+            this.AddRows("127.0.0.1 4370 0", "127.0.0.2 4370 0", "127.0.0.3 4370 0", "127.0.0.4 4370 0");
+            // The database import fills only the first three cells; before a check the upload passes over such a row.
+            this.Grid.Rows.Add("127.0.0.5", "4370", "0");
+            this.Click("messageHandle");
             string[] firmware = new[] { Q(2606), Q(2593) }.Select(name => string.Concat(Application.StartupPath, Q(2726), name, Q(2739))).ToArray();
             try
             {
