@@ -23,17 +23,17 @@ namespace ZK1404
         public static string fontHandle = "";
         public static bool lastNode = AspectContext.SelectConfig(728) != 0;
         public string urlCount = DatabaseManager.QuoteLine(2112);
-        public SqlConnection namesCount = PluginDictionary.childFont;
-        public SqlCommand lastManager = OptionsScope.childFont;
-        public SqlDataAdapter messageHandle = DialogManager.childFont;
+        public SqlConnection namesCount;
+        public SqlCommand lastManager;
+        public SqlDataAdapter messageHandle;
 
         public FormLayout()
         {
             namesCount = new SqlConnection();
             lastManager = new SqlCommand();
             messageHandle = new SqlDataAdapter();
-            ComponentProvider.ClearView(lastManager, namesCount);
-            ProjectProvider.ClearView(messageHandle, lastManager);
+            lastManager.Connection = namesCount;
+            messageHandle.SelectCommand = lastManager;
         }
 
         public bool ReplaceView(string path)
@@ -41,50 +41,49 @@ namespace ZK1404
             fontHandle = path;
             try
             {
-                string text = StreamQueue.ClearView(PackageTree.ClearView());
-                StreamReader streamReader = ImageList.childFont;
-                if ((ServerEditor.ClearView(ResourceScope.ClearView(text, DatabaseManager.QuoteLine(1), fontHandle, DatabaseManager.QuoteLine(4))) ? 1 : 0) == AspectContext.SelectConfig(0))
+                string text = AppDomain.CurrentDomain.BaseDirectory;
+                if ((File.Exists(string.Concat(text, DatabaseManager.QuoteLine(1), fontHandle, DatabaseManager.QuoteLine(4))) ? 1 : 0) == AspectContext.SelectConfig(0))
                 {
                     return AspectContext.SelectConfig(4) != 0;
                 }
-                streamReader = MenuManager.ClearView(ResourceScope.ClearView(text, DatabaseManager.QuoteLine(1), fontHandle, DatabaseManager.QuoteLine(4)));
-                string content = ResolveIcon(ClientConverter.ClearView(streamReader), AspectContext.SelectConfig(8));
-                char[] separators = ReferenceLayout.BatchBuildPage(AspectContext.SelectConfig(12));
+                StreamReader streamReader = new StreamReader(string.Concat(text, DatabaseManager.QuoteLine(1), fontHandle, DatabaseManager.QuoteLine(4)));
+                string content = ResolveIcon(streamReader.ReadToEnd(), AspectContext.SelectConfig(8));
+                char[] separators = new char[AspectContext.SelectConfig(12)];
                 separators[AspectContext.SelectConfig(16)] = (char)AspectContext.SelectConfig(20);
-                string[] array = PartitionResolver.ClearView(content, separators);
-                if ((int)MemoryOptions.BatchBuildPage(array) < AspectContext.SelectConfig(24))
+                string[] array = content.Split(separators);
+                if (array.Length < AspectContext.SelectConfig(24))
                 {
-                    ToolbarStack.ClearView(streamReader);
+                    streamReader.Close();
                     return AspectContext.SelectConfig(28) != 0;
                 }
-                if ((int)MemoryOptions.BatchBuildPage(array) > AspectContext.SelectConfig(32))
+                if (array.Length > AspectContext.SelectConfig(32))
                 {
                     dataSet = array[AspectContext.SelectConfig(36)];
                 }
-                if ((int)MemoryOptions.BatchBuildPage(array) > AspectContext.SelectConfig(40))
+                if (array.Length > AspectContext.SelectConfig(40))
                 {
                     managerDisposed = array[AspectContext.SelectConfig(44)];
                 }
-                if ((int)MemoryOptions.BatchBuildPage(array) > AspectContext.SelectConfig(48))
+                if (array.Length > AspectContext.SelectConfig(48))
                 {
                     addressCache = array[AspectContext.SelectConfig(52)];
                 }
-                if ((int)MemoryOptions.BatchBuildPage(array) > AspectContext.SelectConfig(56))
+                if (array.Length > AspectContext.SelectConfig(56))
                 {
                     variableCount = array[AspectContext.SelectConfig(60)];
                 }
-                ToolbarStack.ClearView(streamReader);
-                string[] array2 = MethodConverter.BatchBuildPage(AspectContext.SelectConfig(64));
+                streamReader.Close();
+                string[] array2 = new string[AspectContext.SelectConfig(64)];
                 array2[AspectContext.SelectConfig(68)] = DatabaseManager.QuoteLine(13);
                 array2[AspectContext.SelectConfig(72)] = dataSet;
                 array2[AspectContext.SelectConfig(76)] = DatabaseManager.QuoteLine(40);
                 array2[AspectContext.SelectConfig(80)] = managerDisposed;
                 array2[AspectContext.SelectConfig(84)] = DatabaseManager.QuoteLine(176);
                 array2[AspectContext.SelectConfig(88)] = urlCount;
-                nameCollection = MenuItemSerializer.ClearView(array2);
-                if (StreamTree.ClearView(addressCache, ""))
+                nameCollection = string.Concat(array2);
+                if (addressCache != "")
                 {
-                    array2 = MethodConverter.BatchBuildPage(AspectContext.SelectConfig(92));
+                    array2 = new string[AspectContext.SelectConfig(92)];
                     array2[AspectContext.SelectConfig(96)] = DatabaseManager.QuoteLine(181);
                     array2[AspectContext.SelectConfig(100)] = addressCache;
                     array2[AspectContext.SelectConfig(104)] = DatabaseManager.QuoteLine(256);
@@ -92,11 +91,11 @@ namespace ZK1404
                     array2[AspectContext.SelectConfig(112)] = DatabaseManager.QuoteLine(293);
                     array2[AspectContext.SelectConfig(116)] = dataSet;
                     array2[AspectContext.SelectConfig(120)] = DatabaseManager.QuoteLine(176);
-                    nameCollection = MenuItemSerializer.ClearView(array2);
+                    nameCollection = string.Concat(array2);
                 }
-                if (StreamTree.ClearView(variableCount, ""))
+                if (variableCount != "")
                 {
-                    array2 = MethodConverter.BatchBuildPage(AspectContext.SelectConfig(124));
+                    array2 = new string[AspectContext.SelectConfig(124)];
                     array2[AspectContext.SelectConfig(128)] = DatabaseManager.QuoteLine(181);
                     array2[AspectContext.SelectConfig(132)] = addressCache;
                     array2[AspectContext.SelectConfig(136)] = DatabaseManager.QuoteLine(322);
@@ -106,18 +105,18 @@ namespace ZK1404
                     array2[AspectContext.SelectConfig(152)] = DatabaseManager.QuoteLine(293);
                     array2[AspectContext.SelectConfig(156)] = dataSet;
                     array2[AspectContext.SelectConfig(160)] = DatabaseManager.QuoteLine(343);
-                    nameCollection = MenuItemSerializer.ClearView(array2);
+                    nameCollection = string.Concat(array2);
                 }
-                if (DriveStream.ClearView(DriveSettings.ClearView(dataSet), DatabaseManager.QuoteLine(388)))
+                if (dataSet.ToUpper() == DatabaseManager.QuoteLine(388))
                 {
-                    array2 = MethodConverter.BatchBuildPage(AspectContext.SelectConfig(164));
+                    array2 = new string[AspectContext.SelectConfig(164)];
                     array2[AspectContext.SelectConfig(168)] = DatabaseManager.QuoteLine(409);
                     array2[AspectContext.SelectConfig(172)] = text;
                     array2[AspectContext.SelectConfig(176)] = DatabaseManager.QuoteLine(502);
                     array2[AspectContext.SelectConfig(180)] = managerDisposed;
                     array2[AspectContext.SelectConfig(184)] = DatabaseManager.QuoteLine(523);
-                    nameCollection = MenuItemSerializer.ClearView(array2);
-                    nameCollection = MethodInfo.ClearView(DatabaseManager.QuoteLine(634), managerDisposed, DatabaseManager.QuoteLine(770));
+                    nameCollection = string.Concat(array2);
+                    nameCollection = string.Concat(DatabaseManager.QuoteLine(634), managerDisposed, DatabaseManager.QuoteLine(770));
                 }
                 return AspectContext.SelectConfig(188) != 0;
             }
@@ -129,18 +128,18 @@ namespace ZK1404
 
         public static string ResolveIcon(string source, int key)
         {
-            char[] array = DeploymentContext.ClearView(source);
-            char[] array2 = ReferenceLayout.BatchBuildPage((int)AddinToken.BatchBuildPage(array));
-            for (int num = AspectContext.SelectConfig(196); num < (int)AddinToken.BatchBuildPage(array); num += AspectContext.SelectConfig(200))
+            char[] array = source.ToCharArray();
+            char[] array2 = new char[array.Length];
+            for (int num = AspectContext.SelectConfig(196); num < array.Length; num += AspectContext.SelectConfig(200))
             {
                 int c = array[num];
                 c -= key;
                 array2[num] = (char)c;
             }
             string text = "";
-            for (int num2 = AspectContext.SelectConfig(204); num2 < (int)AddinToken.BatchBuildPage(array2); num2 += AspectContext.SelectConfig(208))
+            for (int num2 = AspectContext.SelectConfig(204); num2 < array2.Length; num2 += AspectContext.SelectConfig(208))
             {
-                text = ActivatorStream.ClearView(text, TemplateToken.ClearView(ref array2[num2]));
+                text = string.Concat(text, array2[num2].ToString());
             }
             return text;
         }
@@ -155,16 +154,16 @@ namespace ZK1404
             dataMap = AspectContext.SelectConfig(284) != 0;
             try
             {
-                if (((int)PageType.ClearView(namesCount) == AspectContext.SelectConfig(288) ? 1 : 0) == AspectContext.SelectConfig(292))
+                if (((int)namesCount.State == AspectContext.SelectConfig(288) ? 1 : 0) == AspectContext.SelectConfig(292))
                 {
-                    FileSettings.ClearView(namesCount, nameCollection);
-                    MenuEventArgs.ClearView(namesCount);
+                    namesCount.ConnectionString = nameCollection;
+                    namesCount.Open();
                 }
                 return AspectContext.SelectConfig(296) != 0;
             }
             catch
             {
-                if (((int)PageType.ClearView(namesCount) == AspectContext.SelectConfig(300) ? 1 : 0) == AspectContext.SelectConfig(304))
+                if (((int)namesCount.State == AspectContext.SelectConfig(300) ? 1 : 0) == AspectContext.SelectConfig(304))
                 {
                     dataMap = AspectContext.SelectConfig(308) != 0;
                     return AspectContext.SelectConfig(312) != 0;
@@ -178,28 +177,28 @@ namespace ZK1404
             try
             {
                 dataMap = AspectContext.SelectConfig(320) != 0;
-                string[] array = MethodConverter.BatchBuildPage(AspectContext.SelectConfig(324));
+                string[] array = new string[AspectContext.SelectConfig(324)];
                 array[AspectContext.SelectConfig(328)] = DatabaseManager.QuoteLine(1253);
                 array[AspectContext.SelectConfig(332)] = DB;
                 array[AspectContext.SelectConfig(336)] = DatabaseManager.QuoteLine(293);
                 array[AspectContext.SelectConfig(340)] = Manager;
                 array[AspectContext.SelectConfig(344)] = DatabaseManager.QuoteLine(1346);
                 array[AspectContext.SelectConfig(348)] = urlCount;
-                string text = MenuItemSerializer.ClearView(array);
-                if (StreamTree.ClearView(TH, ""))
+                string text = string.Concat(array);
+                if (TH != "")
                 {
-                    array = MethodConverter.BatchBuildPage(AspectContext.SelectConfig(352));
+                    array = new string[AspectContext.SelectConfig(352)];
                     array[AspectContext.SelectConfig(356)] = DatabaseManager.QuoteLine(1349);
                     array[AspectContext.SelectConfig(360)] = TH;
                     array[AspectContext.SelectConfig(364)] = DatabaseManager.QuoteLine(256);
                     array[AspectContext.SelectConfig(368)] = DB;
                     array[AspectContext.SelectConfig(372)] = DatabaseManager.QuoteLine(293);
                     array[AspectContext.SelectConfig(376)] = Manager;
-                    text = MenuItemSerializer.ClearView(array);
+                    text = string.Concat(array);
                 }
-                if (StreamTree.ClearView(USID, ""))
+                if (USID != "")
                 {
-                    array = MethodConverter.BatchBuildPage(AspectContext.SelectConfig(380));
+                    array = new string[AspectContext.SelectConfig(380)];
                     array[AspectContext.SelectConfig(384)] = DatabaseManager.QuoteLine(1349);
                     array[AspectContext.SelectConfig(388)] = TH;
                     array[AspectContext.SelectConfig(392)] = DatabaseManager.QuoteLine(322);
@@ -208,15 +207,15 @@ namespace ZK1404
                     array[AspectContext.SelectConfig(404)] = DB;
                     array[AspectContext.SelectConfig(408)] = DatabaseManager.QuoteLine(293);
                     array[AspectContext.SelectConfig(412)] = Manager;
-                    text = MenuItemSerializer.ClearView(array);
+                    text = string.Concat(array);
                 }
-                FileSettings.ClearView(namesCount, text);
-                MenuEventArgs.ClearView(namesCount);
+                namesCount.ConnectionString = text;
+                namesCount.Open();
                 return AspectContext.SelectConfig(416) != 0;
             }
             catch
             {
-                if (((int)PageType.ClearView(namesCount) == AspectContext.SelectConfig(420) ? 1 : 0) == AspectContext.SelectConfig(424))
+                if (((int)namesCount.State == AspectContext.SelectConfig(420) ? 1 : 0) == AspectContext.SelectConfig(424))
                 {
                     dataMap = AspectContext.SelectConfig(428) != 0;
                     return AspectContext.SelectConfig(432) != 0;
@@ -227,20 +226,20 @@ namespace ZK1404
 
         public bool UncheckXmlFile(string xmlFile)
         {
-            if (DriveStream.ClearView(xmlFile, ""))
+            if (xmlFile == "")
             {
                 return AspectContext.SelectConfig(440) != 0;
             }
             try
             {
                 dataMap = AspectContext.SelectConfig(444) != 0;
-                FileSettings.ClearView(namesCount, xmlFile);
-                MenuEventArgs.ClearView(namesCount);
+                namesCount.ConnectionString = xmlFile;
+                namesCount.Open();
                 return AspectContext.SelectConfig(448) != 0;
             }
             catch (Exception)
             {
-                if (((int)PageType.ClearView(namesCount) == AspectContext.SelectConfig(452) ? 1 : 0) == AspectContext.SelectConfig(456))
+                if (((int)namesCount.State == AspectContext.SelectConfig(452) ? 1 : 0) == AspectContext.SelectConfig(456))
                 {
                     dataMap = AspectContext.SelectConfig(460) != 0;
                     return AspectContext.SelectConfig(464) != 0;
@@ -254,29 +253,29 @@ namespace ZK1404
             try
             {
                 dataMap = AspectContext.SelectConfig(472) != 0;
-                string text = ResourceScope.ClearView(DatabaseManager.QuoteLine(1422), dataSet, DatabaseManager.QuoteLine(1437), urlCount);
-                if (StreamTree.ClearView(addressCache, ""))
+                string text = string.Concat(DatabaseManager.QuoteLine(1422), dataSet, DatabaseManager.QuoteLine(1437), urlCount);
+                if (addressCache != "")
                 {
-                    text = ResourceScope.ClearView(DatabaseManager.QuoteLine(181), addressCache, DatabaseManager.QuoteLine(1474), dataSet);
+                    text = string.Concat(DatabaseManager.QuoteLine(181), addressCache, DatabaseManager.QuoteLine(1474), dataSet);
                 }
-                if (StreamTree.ClearView(variableCount, ""))
+                if (variableCount != "")
                 {
-                    string[] array = MethodConverter.BatchBuildPage(AspectContext.SelectConfig(476));
+                    string[] array = new string[AspectContext.SelectConfig(476)];
                     array[AspectContext.SelectConfig(480)] = DatabaseManager.QuoteLine(181);
                     array[AspectContext.SelectConfig(484)] = addressCache;
                     array[AspectContext.SelectConfig(488)] = DatabaseManager.QuoteLine(322);
                     array[AspectContext.SelectConfig(492)] = variableCount;
                     array[AspectContext.SelectConfig(496)] = DatabaseManager.QuoteLine(1474);
                     array[AspectContext.SelectConfig(500)] = dataSet;
-                    text = MenuItemSerializer.ClearView(array);
+                    text = string.Concat(array);
                 }
-                FileSettings.ClearView(namesCount, text);
-                MenuEventArgs.ClearView(namesCount);
+                namesCount.ConnectionString = text;
+                namesCount.Open();
                 return AspectContext.SelectConfig(504) != 0;
             }
             catch (Exception)
             {
-                if (((int)PageType.ClearView(namesCount) == AspectContext.SelectConfig(508) ? 1 : 0) == AspectContext.SelectConfig(512))
+                if (((int)namesCount.State == AspectContext.SelectConfig(508) ? 1 : 0) == AspectContext.SelectConfig(512))
                 {
                     dataMap = AspectContext.SelectConfig(516) != 0;
                     return AspectContext.SelectConfig(520) != 0;
@@ -288,17 +287,17 @@ namespace ZK1404
         public DataTable ViewMemory(string sql)
         {
             bool flag2 = AspectContext.SelectConfig(528) != 0;
-            if (((int)PageType.ClearView(namesCount) == AspectContext.SelectConfig(532) ? 1 : 0) == AspectContext.SelectConfig(536))
+            if (((int)namesCount.State == AspectContext.SelectConfig(532) ? 1 : 0) == AspectContext.SelectConfig(536))
             {
                 flag2 = AspectContext.SelectConfig(540) != 0;
                 UncheckXmlFile();
             }
-            DataTable result = VectorLoader.ClearView();
-            SolutionConverter.ClearView(lastManager, AspectContext.SelectConfig(544));
-            ToolboxToken.ClearView(lastManager, sql);
+            DataTable result = new DataTable();
+            lastManager.CommandTimeout = AspectContext.SelectConfig(544);
+            lastManager.CommandText = sql;
             try
             {
-                QueueToken.ClearView(messageHandle, result);
+                messageHandle.Fill(result);
             }
             finally
             {
@@ -313,16 +312,16 @@ namespace ZK1404
         public DataSet CleanResource(string sql)
         {
             bool flag2 = AspectContext.SelectConfig(548) != 0;
-            if (((int)PageType.ClearView(namesCount) == AspectContext.SelectConfig(552) ? 1 : 0) == AspectContext.SelectConfig(556))
+            if (((int)namesCount.State == AspectContext.SelectConfig(552) ? 1 : 0) == AspectContext.SelectConfig(556))
             {
                 flag2 = AspectContext.SelectConfig(560) != 0;
                 UncheckXmlFile();
             }
-            DataSet result = ActionTable.ClearView();
-            ToolboxToken.ClearView(lastManager, sql);
+            DataSet result = new DataSet();
+            lastManager.CommandText = sql;
             try
             {
-                ProjectEventArgs.ClearView(messageHandle, result, DatabaseManager.QuoteLine(1551));
+                messageHandle.Fill(result, DatabaseManager.QuoteLine(1551));
             }
             finally
             {
@@ -337,27 +336,27 @@ namespace ZK1404
         public string ClearAssembly(string sql, string TH)
         {
             bool flag2 = AspectContext.SelectConfig(564) != 0;
-            if (((int)PageType.ClearView(namesCount) == AspectContext.SelectConfig(568) ? 1 : 0) == AspectContext.SelectConfig(572))
+            if (((int)namesCount.State == AspectContext.SelectConfig(568) ? 1 : 0) == AspectContext.SelectConfig(572))
             {
                 flag2 = AspectContext.SelectConfig(576) != 0;
                 UncheckXmlFile();
             }
-            if (StreamTree.ClearView(TH, ""))
+            if (TH != "")
             {
-                if (VectorTable.ClearView(sql, DatabaseManager.QuoteLine(1560)))
+                if (sql.Contains(DatabaseManager.QuoteLine(1560)))
                 {
-                    sql = ProcessConverter.ClearView(sql, DatabaseManager.QuoteLine(1560), MethodInfo.ClearView(DatabaseManager.QuoteLine(1573), TH, DatabaseManager.QuoteLine(1608)));
+                    sql = sql.Replace(DatabaseManager.QuoteLine(1560), string.Concat(DatabaseManager.QuoteLine(1573), TH, DatabaseManager.QuoteLine(1608)));
                 }
                 else
                 {
-                    sql = ProcessConverter.ClearView(sql, DatabaseManager.QuoteLine(1623), MethodInfo.ClearView(DatabaseManager.QuoteLine(1573), TH, DatabaseManager.QuoteLine(1608)));
+                    sql = sql.Replace(DatabaseManager.QuoteLine(1623), string.Concat(DatabaseManager.QuoteLine(1573), TH, DatabaseManager.QuoteLine(1608)));
                 }
             }
-            DataTable a = VectorLoader.ClearView();
-            ToolboxToken.ClearView(lastManager, sql);
+            DataTable a = new DataTable();
+            lastManager.CommandText = sql;
             try
             {
-                QueueToken.ClearView(messageHandle, a);
+                messageHandle.Fill(a);
             }
             finally
             {
@@ -366,9 +365,9 @@ namespace ZK1404
                     this.RegisterSolution();
                 }
             }
-            if (TreeNodeContext.ClearView(DialogSerializer.ClearView(a)) > AspectContext.SelectConfig(580))
+            if (a.Rows.Count > AspectContext.SelectConfig(580))
             {
-                return ConditionSite.ClearView(ProjectService.ClearView(DeploymentScope.ClearView(DialogSerializer.ClearView(a), AspectContext.SelectConfig(584)), AspectContext.SelectConfig(588)));
+                return a.Rows[AspectContext.SelectConfig(584)][AspectContext.SelectConfig(588)].ToString();
             }
             return "";
         }
@@ -376,23 +375,23 @@ namespace ZK1404
         public int CheckActivity(string sql, bool commit = false)
         {
             bool flag2 = AspectContext.SelectConfig(592) != 0;
-            if (((int)PageType.ClearView(namesCount) == AspectContext.SelectConfig(596) ? 1 : 0) == AspectContext.SelectConfig(600))
+            if (((int)namesCount.State == AspectContext.SelectConfig(596) ? 1 : 0) == AspectContext.SelectConfig(600))
             {
                 flag2 = AspectContext.SelectConfig(604) != 0;
                 UncheckXmlFile();
             }
-            ToolboxToken.ClearView(lastManager, sql);
+            lastManager.CommandText = sql;
             int num = AspectContext.SelectConfig(608);
             SqlCommand command = lastManager;
             try
             {
-                num = Emulator.ClearView(lastManager);
+                num = lastManager.ExecuteNonQuery();
             }
             finally
             {
                 if (command != null)
                 {
-                    DomainFactory.ClearView(command);
+                    command.Dispose();
                 }
                 if (flag2)
                 {
@@ -404,57 +403,57 @@ namespace ZK1404
 
         public void ListAssembly(string sql, string LC, byte[] mc2)
         {
-            SqlConnection connection = PathHelper.ClearView(nameCollection);
-            SqlCommand sqlCommand = ViewContext.ClearView(sql, connection);
-            DeviceAttribute.ClearView(DeploymentType.ClearView(sqlCommand), Editor.ClearView(LC, mc2));
-            MenuEventArgs.ClearView(connection);
+            SqlConnection connection = new SqlConnection(nameCollection);
+            SqlCommand sqlCommand = new SqlCommand(sql, connection);
+            sqlCommand.Parameters.Add(new SqlParameter(LC, mc2));
+            connection.Open();
             try
             {
-                Emulator.ClearView(sqlCommand);
+                sqlCommand.ExecuteNonQuery();
             }
             finally
             {
-                TextFileManager.ClearView(connection);
-                DomainFactory.ClearView(sqlCommand);
+                connection.Close();
+                sqlCommand.Dispose();
             }
         }
 
         public void RegisterSolution()
         {
-            TextFileManager.ClearView(namesCount);
+            namesCount.Close();
         }
 
         public static string ExitBitmap(DataTable dt)
         {
             string text = DatabaseManager.QuoteLine(1961);
             string text2 = DatabaseManager.QuoteLine(2006);
-            IEnumerator enumerator = NetworkEditor.ClearView(ToolboxOptions.ClearView(dt));
+            IEnumerator enumerator = dt.Columns.GetEnumerator();
             try
             {
-                while (ContextLayout.ClearView(enumerator))
+                while (enumerator.MoveNext())
                 {
-                    DataColumn dataColumn = ToolboxStack.BatchBuildPage(WindowResolver.ClearView(enumerator));
-                    text = MethodInfo.ClearView(text, AddinInvoker.ClearView(dataColumn), DatabaseManager.QuoteLine(2025));
-                    string typeName = DomainConverter.ClearView(MemoryCollection.ClearView(dataColumn));
-                    if (typeName != null && DriveStream.ClearView(typeName, DatabaseManager.QuoteLine(2028)))
+                    DataColumn dataColumn = (DataColumn)enumerator.Current;
+                    text = string.Concat(text, dataColumn.ColumnName, DatabaseManager.QuoteLine(2025));
+                    string typeName = dataColumn.DataType.Name;
+                    if (typeName != null && typeName == DatabaseManager.QuoteLine(2028))
                     {
-                        text2 = ResourceScope.ClearView(text2, DatabaseManager.QuoteLine(2041), ConditionSite.ClearView(PackageQueue.ClearView(DeploymentScope.ClearView(DialogSerializer.ClearView(dt), AspectContext.SelectConfig(656)), AddinInvoker.ClearView(dataColumn))), DatabaseManager.QuoteLine(2046));
+                        text2 = string.Concat(text2, DatabaseManager.QuoteLine(2041), dt.Rows[AspectContext.SelectConfig(656)][dataColumn.ColumnName].ToString(), DatabaseManager.QuoteLine(2046));
                     }
                     else
                     {
-                        text2 = MethodInfo.ClearView(text2, ConditionSite.ClearView(PackageQueue.ClearView(DeploymentScope.ClearView(DialogSerializer.ClearView(dt), AspectContext.SelectConfig(660)), AddinInvoker.ClearView(dataColumn))), DatabaseManager.QuoteLine(2025));
+                        text2 = string.Concat(text2, dt.Rows[AspectContext.SelectConfig(660)][dataColumn.ColumnName].ToString(), DatabaseManager.QuoteLine(2025));
                     }
                 }
             }
             finally
             {
-                IDisposable disposable = ToolboxQueue.BatchBuildPage(enumerator);
+                IDisposable disposable = enumerator as IDisposable;
                 if (disposable != null)
                 {
-                    DomainFactory.ClearView(disposable);
+                    disposable.Dispose();
                 }
             }
-            return ResourceScope.ClearView(FormConverter.ClearView(text, FileInvoker.ClearView(text) - AspectContext.SelectConfig(664), AspectContext.SelectConfig(668)), DatabaseManager.QuoteLine(2051), FormConverter.ClearView(text2, FileInvoker.ClearView(text2) - AspectContext.SelectConfig(672), AspectContext.SelectConfig(676)), DatabaseManager.QuoteLine(2051));
+            return string.Concat(text.Remove(text.Length - AspectContext.SelectConfig(664), AspectContext.SelectConfig(668)), DatabaseManager.QuoteLine(2051), text2.Remove(text2.Length - AspectContext.SelectConfig(672), AspectContext.SelectConfig(676)), DatabaseManager.QuoteLine(2051));
         }
 
         public bool SearchBuilder(string action)
@@ -462,16 +461,16 @@ namespace ZK1404
             bool result;
             try
             {
-                MethodTree.ClearView();
+                SqlConnection.ClearAllPools();
                 UncheckXmlFile();
-                string[] array = MethodConverter.BatchBuildPage(AspectContext.SelectConfig(680));
+                string[] array = new string[AspectContext.SelectConfig(680)];
                 array[AspectContext.SelectConfig(684)] = DatabaseManager.QuoteLine(2054);
                 array[AspectContext.SelectConfig(688)] = managerDisposed;
                 array[AspectContext.SelectConfig(692)] = DatabaseManager.QuoteLine(2087);
                 array[AspectContext.SelectConfig(696)] = action;
                 array[AspectContext.SelectConfig(700)] = DatabaseManager.QuoteLine(1113);
-                string sql = MenuItemSerializer.ClearView(array);
-                SolutionConverter.ClearView(lastManager, AspectContext.SelectConfig(704));
+                string sql = string.Concat(array);
+                lastManager.CommandTimeout = AspectContext.SelectConfig(704);
                 CheckActivity(sql, AspectContext.SelectConfig(708) != 0);
                 RegisterSolution();
                 result = AspectContext.SelectConfig(712) != 0;
