@@ -25,7 +25,7 @@ namespace ZK1404.Tests
             Environment.SetEnvironmentVariable("ZKEM_DEVICES", null);
         }
 
-        private DataGridView Grid => this.Field<DataGridView>("lastManager");
+        private DataGridView Grid => this.Field<DataGridView>("grid");
 
         private static string Q(int offset) => DatabaseManager.QuoteLine(offset);
 
@@ -57,20 +57,20 @@ namespace ZK1404.Tests
         public void StartShowsTheGridColumnsAndTheBoxDefaults()
         {
             Assert.Equal(new[] { Q(2329), Q(2368), Q(2353), Q(2386), Q(2309), Q(2403) }, this.Grid.Columns.Cast<DataGridViewColumn>().Select(column => column.Name));
-            Assert.Equal(new[] { Q(2270), Q(2297), Q(2306) }, new[] { "dataSet", "managerDisposed", "urlCount" }.Select(box => this.Field<TextBox>(box).Text));
+            Assert.Equal(new[] { Q(2270), Q(2297), Q(2306) }, new[] { "addressBox", "portBox", "keyBox" }.Select(box => this.Field<TextBox>(box).Text));
         }
 
         [Fact]
         public void AddMakesARowFromTheBoxesAndEmptyBoxesFallBackToTheDefaults()
         {
-            this.Field<TextBox>("dataSet").Text = "127.0.0.1";
-            this.Field<TextBox>("managerDisposed").Text = "4370";
-            this.Field<TextBox>("urlCount").Text = "5";
-            this.Click("logPosition");
-            this.Field<TextBox>("dataSet").Text = "";
-            this.Field<TextBox>("managerDisposed").Text = "";
-            this.Field<TextBox>("urlCount").Text = "";
-            this.Click("logPosition");
+            this.Field<TextBox>("addressBox").Text = "127.0.0.1";
+            this.Field<TextBox>("portBox").Text = "4370";
+            this.Field<TextBox>("keyBox").Text = "5";
+            this.Click("addButton");
+            this.Field<TextBox>("addressBox").Text = "";
+            this.Field<TextBox>("portBox").Text = "";
+            this.Field<TextBox>("keyBox").Text = "";
+            this.Click("addButton");
             Assert.Equal(new[] { "127.0.0.1", "4370", "5", "", "" }, this.Row(0));
             Assert.Equal(new[] { Q(2270), Q(2297), Q(2306), "", "" }, this.Row(1));
         }
@@ -82,7 +82,7 @@ namespace ZK1404.Tests
             this.Grid.ClearSelection();
             this.Grid.Rows[1].Selected = true;
             this.Grid.Rows[2].Selected = true;
-            this.Click("lastNode");
+            this.Click("deleteButton");
             Assert.Equal(new[] { "127.0.0.1" }, this.Column(2329));
         }
 
@@ -114,8 +114,8 @@ namespace ZK1404.Tests
                 }
             }
             this.AddRows("127.0.0.1 1 0");
-            // The file dialog of the button hands its file name to CheckProcess.
-            typeof(NodeManager).GetMethod("CheckProcess", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.window, new object[] { path });
+            // The file dialog of the button hands its file name to LoadSpreadsheet.
+            typeof(NodeManager).GetMethod("LoadSpreadsheet", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.window, new object[] { path });
             Assert.Equal(2, this.Grid.RowCount);
             Assert.Equal(new[] { "127.0.0.5", "4370", "7", "", "" }, this.Row(0));
             Assert.Equal(new[] { "127.0.0.6", "4371", "", "", "" }, this.Row(1));
@@ -126,11 +126,11 @@ namespace ZK1404.Tests
         {
             WriteDevices("127.0.0.1|4370|5|00:17:61:01|Ver 6.60|iClock|S1");
             this.AddRows("127.0.0.1 4370 5", "127.0.0.1 4370 6", "127.0.0.9 4370 5", "127.0.0.256 4370 5", "127.0.0 4370 5", "127.0.0.1.1 4370 5", "127.x.0.1 4370 5");
-            this.Click("fontHandle");
+            this.Click("checkButton");
             Assert.Equal(new[] { Q(2377), Q(2491), Q(2491), Q(2334), Q(2334), Q(2334), Q(2334) }, this.Column(2309));
             Assert.Equal(new[] { "00:17:61:01", "", "", "", "", "", "" }, this.Column(2386));
             Assert.Equal(Q(2416) + "Ver 6.60" + Q(2449) + "iClock" + Q(2466) + "S1" + Q(2051), this.Grid[Q(2403), 0].Value);
-            Assert.Equal("3" + Q(2512) + "7", this.Field<Label>("captionList").Text);
+            Assert.Equal("3" + Q(2512) + "7", this.Field<Label>("progressLabel").Text);
         }
 
         [Fact]
@@ -140,7 +140,7 @@ namespace ZK1404.Tests
             this.AddRows("127.0.0.1 4370 0", "127.0.0.2 4370 0", "127.0.0.3 4370 0", "127.0.0.4 4370 0");
             // The database import fills only the first three cells; before a check the upload passes over such a row.
             this.Grid.Rows.Add("127.0.0.5", "4370", "0");
-            this.Click("messageHandle");
+            this.Click("uploadButton");
             string[] firmware = new[] { Q(2606), Q(2593) }.Select(name => string.Concat(Application.StartupPath, Q(2726), name, Q(2739))).ToArray();
             try
             {
@@ -148,8 +148,8 @@ namespace ZK1404.Tests
                 {
                     File.WriteAllText(path, "firmware");
                 }
-                this.Click("fontHandle");
-                this.Click("messageHandle");
+                this.Click("checkButton");
+                this.Click("uploadButton");
                 string[] flashed = { Q(2617), Q(2781), Q(2617), Q(2640), Q(2491) };
                 Assert.Equal(flashed, this.Column(2309));
                 // Rows already flashed are not flashed again: without the files they would fail.
@@ -157,10 +157,10 @@ namespace ZK1404.Tests
                 {
                     File.Delete(path);
                 }
-                this.Click("messageHandle");
+                this.Click("uploadButton");
                 Assert.Equal(flashed, this.Column(2309));
-                this.Click("fontHandle");
-                this.Click("messageHandle");
+                this.Click("checkButton");
+                this.Click("uploadButton");
                 Assert.Equal(new[] { Q(2781), Q(2781), Q(2640), Q(2640), Q(2491) }, this.Column(2309));
             }
             finally
@@ -173,7 +173,7 @@ namespace ZK1404.Tests
         public void DatabaseImportNeedsItsSettingsFile()
         {
             this.AddRows("127.0.0.1 1 0");
-            this.Click("logDisposed");
+            this.Click("databaseButton");
             Assert.Equal(new[] { "127.0.0.1" }, this.Column(2329));
             string path = AppDomain.CurrentDomain.BaseDirectory + Q(1) + Q(3571) + Q(4);
             Func<string, string> encode = text => new string(text.Select(c => (char)(c + 1)).ToArray());
@@ -194,7 +194,7 @@ namespace ZK1404.Tests
         [Fact]
         public void CloseButtonClosesTheWindow()
         {
-            this.Click("log");
+            this.Click("closeButton");
             Assert.True(this.window.IsDisposed);
         }
     }
