@@ -13,110 +13,110 @@ namespace ZK1404
         public static string previousOutput = DatabaseManager.QuoteLine(2195);
         public static string activeAddress = DatabaseManager.QuoteLine(2212);
         public static string logPosition = DatabaseManager.QuoteLine(2229);
-        public static string dataSet = DatabaseManager.QuoteLine(2248);
-        public static string managerDisposed = DatabaseManager.QuoteLine(2263);
-        public static string addressCache = "";
-        public static string variableCount = "";
+        public static string server = DatabaseManager.QuoteLine(2248);
+        public static string database = DatabaseManager.QuoteLine(2263);
+        public static string user = "";
+        public static string password = "";
         public static bool firstOptions = AspectContext.SelectConfig(720) != 0;
-        public static string nameCollection = "";
-        public static bool dataMap = AspectContext.SelectConfig(724) != 0;
-        public static string fontHandle = "";
+        public static string connectionString = "";
+        public static bool connectionFailed = AspectContext.SelectConfig(724) != 0;
+        public static string settingsName = "";
         public static bool lastNode = AspectContext.SelectConfig(728) != 0;
-        public string urlCount = DatabaseManager.QuoteLine(2112);
-        public SqlConnection namesCount;
-        public SqlCommand lastManager;
-        public SqlDataAdapter messageHandle;
+        public string connectionSuffix = DatabaseManager.QuoteLine(2112);
+        public SqlConnection connection;
+        public SqlCommand command;
+        public SqlDataAdapter adapter;
 
         public FormLayout()
         {
-            namesCount = new SqlConnection();
-            lastManager = new SqlCommand();
-            messageHandle = new SqlDataAdapter();
-            lastManager.Connection = namesCount;
-            messageHandle.SelectCommand = lastManager;
+            connection = new SqlConnection();
+            command = new SqlCommand();
+            adapter = new SqlDataAdapter();
+            command.Connection = connection;
+            adapter.SelectCommand = command;
         }
 
-        public bool ReplaceView(string path)
+        public bool LoadSettings(string name)
         {
-            fontHandle = path;
+            settingsName = name;
             try
             {
-                string text = AppDomain.CurrentDomain.BaseDirectory;
-                if ((File.Exists(string.Concat(text, DatabaseManager.QuoteLine(1), fontHandle, DatabaseManager.QuoteLine(4))) ? 1 : 0) == AspectContext.SelectConfig(0))
+                string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                if ((File.Exists(string.Concat(baseDirectory, DatabaseManager.QuoteLine(1), settingsName, DatabaseManager.QuoteLine(4))) ? 1 : 0) == AspectContext.SelectConfig(0))
                 {
                     return AspectContext.SelectConfig(4) != 0;
                 }
-                StreamReader streamReader = new StreamReader(string.Concat(text, DatabaseManager.QuoteLine(1), fontHandle, DatabaseManager.QuoteLine(4)));
-                string content = ResolveIcon(streamReader.ReadToEnd(), AspectContext.SelectConfig(8));
+                StreamReader streamReader = new StreamReader(string.Concat(baseDirectory, DatabaseManager.QuoteLine(1), settingsName, DatabaseManager.QuoteLine(4)));
+                string content = ShiftCharacters(streamReader.ReadToEnd(), AspectContext.SelectConfig(8));
                 char[] separators = new char[AspectContext.SelectConfig(12)];
                 separators[AspectContext.SelectConfig(16)] = (char)AspectContext.SelectConfig(20);
-                string[] array = content.Split(separators);
-                if (array.Length < AspectContext.SelectConfig(24))
+                string[] fields = content.Split(separators);
+                if (fields.Length < AspectContext.SelectConfig(24))
                 {
                     streamReader.Close();
                     return AspectContext.SelectConfig(28) != 0;
                 }
-                if (array.Length > AspectContext.SelectConfig(32))
+                if (fields.Length > AspectContext.SelectConfig(32))
                 {
-                    dataSet = array[AspectContext.SelectConfig(36)];
+                    server = fields[AspectContext.SelectConfig(36)];
                 }
-                if (array.Length > AspectContext.SelectConfig(40))
+                if (fields.Length > AspectContext.SelectConfig(40))
                 {
-                    managerDisposed = array[AspectContext.SelectConfig(44)];
+                    database = fields[AspectContext.SelectConfig(44)];
                 }
-                if (array.Length > AspectContext.SelectConfig(48))
+                if (fields.Length > AspectContext.SelectConfig(48))
                 {
-                    addressCache = array[AspectContext.SelectConfig(52)];
+                    user = fields[AspectContext.SelectConfig(52)];
                 }
-                if (array.Length > AspectContext.SelectConfig(56))
+                if (fields.Length > AspectContext.SelectConfig(56))
                 {
-                    variableCount = array[AspectContext.SelectConfig(60)];
+                    password = fields[AspectContext.SelectConfig(60)];
                 }
                 streamReader.Close();
-                string[] array2 = new string[AspectContext.SelectConfig(64)];
-                array2[AspectContext.SelectConfig(68)] = DatabaseManager.QuoteLine(13);
-                array2[AspectContext.SelectConfig(72)] = dataSet;
-                array2[AspectContext.SelectConfig(76)] = DatabaseManager.QuoteLine(40);
-                array2[AspectContext.SelectConfig(80)] = managerDisposed;
-                array2[AspectContext.SelectConfig(84)] = DatabaseManager.QuoteLine(176);
-                array2[AspectContext.SelectConfig(88)] = urlCount;
-                nameCollection = string.Concat(array2);
-                if (addressCache != "")
+                string[] parts = new string[AspectContext.SelectConfig(64)];
+                parts[AspectContext.SelectConfig(68)] = DatabaseManager.QuoteLine(13);
+                parts[AspectContext.SelectConfig(72)] = server;
+                parts[AspectContext.SelectConfig(76)] = DatabaseManager.QuoteLine(40);
+                parts[AspectContext.SelectConfig(80)] = database;
+                parts[AspectContext.SelectConfig(84)] = DatabaseManager.QuoteLine(176);
+                parts[AspectContext.SelectConfig(88)] = connectionSuffix;
+                connectionString = string.Concat(parts);
+                if (user != "")
                 {
-                    array2 = new string[AspectContext.SelectConfig(92)];
-                    array2[AspectContext.SelectConfig(96)] = DatabaseManager.QuoteLine(181);
-                    array2[AspectContext.SelectConfig(100)] = addressCache;
-                    array2[AspectContext.SelectConfig(104)] = DatabaseManager.QuoteLine(256);
-                    array2[AspectContext.SelectConfig(108)] = managerDisposed;
-                    array2[AspectContext.SelectConfig(112)] = DatabaseManager.QuoteLine(293);
-                    array2[AspectContext.SelectConfig(116)] = dataSet;
-                    array2[AspectContext.SelectConfig(120)] = DatabaseManager.QuoteLine(176);
-                    nameCollection = string.Concat(array2);
+                    parts = new string[AspectContext.SelectConfig(92)];
+                    parts[AspectContext.SelectConfig(96)] = DatabaseManager.QuoteLine(181);
+                    parts[AspectContext.SelectConfig(100)] = user;
+                    parts[AspectContext.SelectConfig(104)] = DatabaseManager.QuoteLine(256);
+                    parts[AspectContext.SelectConfig(108)] = database;
+                    parts[AspectContext.SelectConfig(112)] = DatabaseManager.QuoteLine(293);
+                    parts[AspectContext.SelectConfig(116)] = server;
+                    parts[AspectContext.SelectConfig(120)] = DatabaseManager.QuoteLine(176);
+                    connectionString = string.Concat(parts);
                 }
-                if (variableCount != "")
+                if (password != "")
                 {
-                    array2 = new string[AspectContext.SelectConfig(124)];
-                    array2[AspectContext.SelectConfig(128)] = DatabaseManager.QuoteLine(181);
-                    array2[AspectContext.SelectConfig(132)] = addressCache;
-                    array2[AspectContext.SelectConfig(136)] = DatabaseManager.QuoteLine(322);
-                    array2[AspectContext.SelectConfig(140)] = variableCount;
-                    array2[AspectContext.SelectConfig(144)] = DatabaseManager.QuoteLine(256);
-                    array2[AspectContext.SelectConfig(148)] = managerDisposed;
-                    array2[AspectContext.SelectConfig(152)] = DatabaseManager.QuoteLine(293);
-                    array2[AspectContext.SelectConfig(156)] = dataSet;
-                    array2[AspectContext.SelectConfig(160)] = DatabaseManager.QuoteLine(343);
-                    nameCollection = string.Concat(array2);
+                    parts = new string[AspectContext.SelectConfig(124)];
+                    parts[AspectContext.SelectConfig(128)] = DatabaseManager.QuoteLine(181);
+                    parts[AspectContext.SelectConfig(132)] = user;
+                    parts[AspectContext.SelectConfig(136)] = DatabaseManager.QuoteLine(322);
+                    parts[AspectContext.SelectConfig(140)] = password;
+                    parts[AspectContext.SelectConfig(144)] = DatabaseManager.QuoteLine(256);
+                    parts[AspectContext.SelectConfig(148)] = database;
+                    parts[AspectContext.SelectConfig(152)] = DatabaseManager.QuoteLine(293);
+                    parts[AspectContext.SelectConfig(156)] = server;
+                    parts[AspectContext.SelectConfig(160)] = DatabaseManager.QuoteLine(343);
+                    connectionString = string.Concat(parts);
                 }
-                if (dataSet.ToUpper() == DatabaseManager.QuoteLine(388))
+                if (server.ToUpper() == DatabaseManager.QuoteLine(388))
                 {
-                    array2 = new string[AspectContext.SelectConfig(164)];
-                    array2[AspectContext.SelectConfig(168)] = DatabaseManager.QuoteLine(409);
-                    array2[AspectContext.SelectConfig(172)] = text;
-                    array2[AspectContext.SelectConfig(176)] = DatabaseManager.QuoteLine(502);
-                    array2[AspectContext.SelectConfig(180)] = managerDisposed;
-                    array2[AspectContext.SelectConfig(184)] = DatabaseManager.QuoteLine(523);
-                    nameCollection = string.Concat(array2);
-                    nameCollection = string.Concat(DatabaseManager.QuoteLine(634), managerDisposed, DatabaseManager.QuoteLine(770));
+                    parts = new string[AspectContext.SelectConfig(164)];
+                    parts[AspectContext.SelectConfig(168)] = DatabaseManager.QuoteLine(409);
+                    parts[AspectContext.SelectConfig(172)] = baseDirectory;
+                    parts[AspectContext.SelectConfig(176)] = DatabaseManager.QuoteLine(502);
+                    parts[AspectContext.SelectConfig(180)] = database;
+                    parts[AspectContext.SelectConfig(184)] = DatabaseManager.QuoteLine(523);
+                    connectionString = string.Concat(parts);
+                    connectionString = string.Concat(DatabaseManager.QuoteLine(634), database, DatabaseManager.QuoteLine(770));
                 }
                 return AspectContext.SelectConfig(188) != 0;
             }
@@ -126,20 +126,20 @@ namespace ZK1404
             }
         }
 
-        public static string ResolveIcon(string source, int key)
+        public static string ShiftCharacters(string source, int key)
         {
-            char[] array = source.ToCharArray();
-            char[] array2 = new char[array.Length];
-            for (int num = AspectContext.SelectConfig(196); num < array.Length; num += AspectContext.SelectConfig(200))
+            char[] chars = source.ToCharArray();
+            char[] shifted = new char[chars.Length];
+            for (int i = AspectContext.SelectConfig(196); i < chars.Length; i += AspectContext.SelectConfig(200))
             {
-                int c = array[num];
+                int c = chars[i];
                 c -= key;
-                array2[num] = (char)c;
+                shifted[i] = (char)c;
             }
             string text = "";
-            for (int num2 = AspectContext.SelectConfig(204); num2 < array2.Length; num2 += AspectContext.SelectConfig(208))
+            for (int j = AspectContext.SelectConfig(204); j < shifted.Length; j += AspectContext.SelectConfig(208))
             {
-                text = string.Concat(text, array2[num2].ToString());
+                text = string.Concat(text, shifted[j].ToString());
             }
             return text;
         }
@@ -149,197 +149,197 @@ namespace ZK1404
             return AspectContext.SelectConfig(212) != 0;
         }
 
-        public bool UncheckXmlFile()
+        public bool Open()
         {
-            dataMap = AspectContext.SelectConfig(284) != 0;
+            connectionFailed = AspectContext.SelectConfig(284) != 0;
             try
             {
-                if (((int)namesCount.State == AspectContext.SelectConfig(288) ? 1 : 0) == AspectContext.SelectConfig(292))
+                if (((int)connection.State == AspectContext.SelectConfig(288) ? 1 : 0) == AspectContext.SelectConfig(292))
                 {
-                    namesCount.ConnectionString = nameCollection;
-                    namesCount.Open();
+                    connection.ConnectionString = connectionString;
+                    connection.Open();
                 }
                 return AspectContext.SelectConfig(296) != 0;
             }
             catch
             {
-                if (((int)namesCount.State == AspectContext.SelectConfig(300) ? 1 : 0) == AspectContext.SelectConfig(304))
+                if (((int)connection.State == AspectContext.SelectConfig(300) ? 1 : 0) == AspectContext.SelectConfig(304))
                 {
-                    dataMap = AspectContext.SelectConfig(308) != 0;
+                    connectionFailed = AspectContext.SelectConfig(308) != 0;
                     return AspectContext.SelectConfig(312) != 0;
                 }
                 return AspectContext.SelectConfig(316) != 0;
             }
         }
 
-        public bool UncheckXmlFile(string Manager, string DB, string TH, string USID)
+        public bool Open(string server, string database, string user, string password)
         {
             try
             {
-                dataMap = AspectContext.SelectConfig(320) != 0;
-                string[] array = new string[AspectContext.SelectConfig(324)];
-                array[AspectContext.SelectConfig(328)] = DatabaseManager.QuoteLine(1253);
-                array[AspectContext.SelectConfig(332)] = DB;
-                array[AspectContext.SelectConfig(336)] = DatabaseManager.QuoteLine(293);
-                array[AspectContext.SelectConfig(340)] = Manager;
-                array[AspectContext.SelectConfig(344)] = DatabaseManager.QuoteLine(1346);
-                array[AspectContext.SelectConfig(348)] = urlCount;
-                string text = string.Concat(array);
-                if (TH != "")
+                connectionFailed = AspectContext.SelectConfig(320) != 0;
+                string[] parts = new string[AspectContext.SelectConfig(324)];
+                parts[AspectContext.SelectConfig(328)] = DatabaseManager.QuoteLine(1253);
+                parts[AspectContext.SelectConfig(332)] = database;
+                parts[AspectContext.SelectConfig(336)] = DatabaseManager.QuoteLine(293);
+                parts[AspectContext.SelectConfig(340)] = server;
+                parts[AspectContext.SelectConfig(344)] = DatabaseManager.QuoteLine(1346);
+                parts[AspectContext.SelectConfig(348)] = connectionSuffix;
+                string text = string.Concat(parts);
+                if (user != "")
                 {
-                    array = new string[AspectContext.SelectConfig(352)];
-                    array[AspectContext.SelectConfig(356)] = DatabaseManager.QuoteLine(1349);
-                    array[AspectContext.SelectConfig(360)] = TH;
-                    array[AspectContext.SelectConfig(364)] = DatabaseManager.QuoteLine(256);
-                    array[AspectContext.SelectConfig(368)] = DB;
-                    array[AspectContext.SelectConfig(372)] = DatabaseManager.QuoteLine(293);
-                    array[AspectContext.SelectConfig(376)] = Manager;
-                    text = string.Concat(array);
+                    parts = new string[AspectContext.SelectConfig(352)];
+                    parts[AspectContext.SelectConfig(356)] = DatabaseManager.QuoteLine(1349);
+                    parts[AspectContext.SelectConfig(360)] = user;
+                    parts[AspectContext.SelectConfig(364)] = DatabaseManager.QuoteLine(256);
+                    parts[AspectContext.SelectConfig(368)] = database;
+                    parts[AspectContext.SelectConfig(372)] = DatabaseManager.QuoteLine(293);
+                    parts[AspectContext.SelectConfig(376)] = server;
+                    text = string.Concat(parts);
                 }
-                if (USID != "")
+                if (password != "")
                 {
-                    array = new string[AspectContext.SelectConfig(380)];
-                    array[AspectContext.SelectConfig(384)] = DatabaseManager.QuoteLine(1349);
-                    array[AspectContext.SelectConfig(388)] = TH;
-                    array[AspectContext.SelectConfig(392)] = DatabaseManager.QuoteLine(322);
-                    array[AspectContext.SelectConfig(396)] = USID;
-                    array[AspectContext.SelectConfig(400)] = DatabaseManager.QuoteLine(256);
-                    array[AspectContext.SelectConfig(404)] = DB;
-                    array[AspectContext.SelectConfig(408)] = DatabaseManager.QuoteLine(293);
-                    array[AspectContext.SelectConfig(412)] = Manager;
-                    text = string.Concat(array);
+                    parts = new string[AspectContext.SelectConfig(380)];
+                    parts[AspectContext.SelectConfig(384)] = DatabaseManager.QuoteLine(1349);
+                    parts[AspectContext.SelectConfig(388)] = user;
+                    parts[AspectContext.SelectConfig(392)] = DatabaseManager.QuoteLine(322);
+                    parts[AspectContext.SelectConfig(396)] = password;
+                    parts[AspectContext.SelectConfig(400)] = DatabaseManager.QuoteLine(256);
+                    parts[AspectContext.SelectConfig(404)] = database;
+                    parts[AspectContext.SelectConfig(408)] = DatabaseManager.QuoteLine(293);
+                    parts[AspectContext.SelectConfig(412)] = server;
+                    text = string.Concat(parts);
                 }
-                namesCount.ConnectionString = text;
-                namesCount.Open();
+                connection.ConnectionString = text;
+                connection.Open();
                 return AspectContext.SelectConfig(416) != 0;
             }
             catch
             {
-                if (((int)namesCount.State == AspectContext.SelectConfig(420) ? 1 : 0) == AspectContext.SelectConfig(424))
+                if (((int)connection.State == AspectContext.SelectConfig(420) ? 1 : 0) == AspectContext.SelectConfig(424))
                 {
-                    dataMap = AspectContext.SelectConfig(428) != 0;
+                    connectionFailed = AspectContext.SelectConfig(428) != 0;
                     return AspectContext.SelectConfig(432) != 0;
                 }
                 return AspectContext.SelectConfig(436) != 0;
             }
         }
 
-        public bool UncheckXmlFile(string xmlFile)
+        public bool Open(string connectionString)
         {
-            if (xmlFile == "")
+            if (connectionString == "")
             {
                 return AspectContext.SelectConfig(440) != 0;
             }
             try
             {
-                dataMap = AspectContext.SelectConfig(444) != 0;
-                namesCount.ConnectionString = xmlFile;
-                namesCount.Open();
+                connectionFailed = AspectContext.SelectConfig(444) != 0;
+                connection.ConnectionString = connectionString;
+                connection.Open();
                 return AspectContext.SelectConfig(448) != 0;
             }
             catch (Exception)
             {
-                if (((int)namesCount.State == AspectContext.SelectConfig(452) ? 1 : 0) == AspectContext.SelectConfig(456))
+                if (((int)connection.State == AspectContext.SelectConfig(452) ? 1 : 0) == AspectContext.SelectConfig(456))
                 {
-                    dataMap = AspectContext.SelectConfig(460) != 0;
+                    connectionFailed = AspectContext.SelectConfig(460) != 0;
                     return AspectContext.SelectConfig(464) != 0;
                 }
                 return AspectContext.SelectConfig(468) != 0;
             }
         }
 
-        public bool BatchBuildResource()
+        public bool OpenServer()
         {
             try
             {
-                dataMap = AspectContext.SelectConfig(472) != 0;
-                string text = string.Concat(DatabaseManager.QuoteLine(1422), dataSet, DatabaseManager.QuoteLine(1437), urlCount);
-                if (addressCache != "")
+                connectionFailed = AspectContext.SelectConfig(472) != 0;
+                string text = string.Concat(DatabaseManager.QuoteLine(1422), server, DatabaseManager.QuoteLine(1437), connectionSuffix);
+                if (user != "")
                 {
-                    text = string.Concat(DatabaseManager.QuoteLine(181), addressCache, DatabaseManager.QuoteLine(1474), dataSet);
+                    text = string.Concat(DatabaseManager.QuoteLine(181), user, DatabaseManager.QuoteLine(1474), server);
                 }
-                if (variableCount != "")
+                if (password != "")
                 {
-                    string[] array = new string[AspectContext.SelectConfig(476)];
-                    array[AspectContext.SelectConfig(480)] = DatabaseManager.QuoteLine(181);
-                    array[AspectContext.SelectConfig(484)] = addressCache;
-                    array[AspectContext.SelectConfig(488)] = DatabaseManager.QuoteLine(322);
-                    array[AspectContext.SelectConfig(492)] = variableCount;
-                    array[AspectContext.SelectConfig(496)] = DatabaseManager.QuoteLine(1474);
-                    array[AspectContext.SelectConfig(500)] = dataSet;
-                    text = string.Concat(array);
+                    string[] parts = new string[AspectContext.SelectConfig(476)];
+                    parts[AspectContext.SelectConfig(480)] = DatabaseManager.QuoteLine(181);
+                    parts[AspectContext.SelectConfig(484)] = user;
+                    parts[AspectContext.SelectConfig(488)] = DatabaseManager.QuoteLine(322);
+                    parts[AspectContext.SelectConfig(492)] = password;
+                    parts[AspectContext.SelectConfig(496)] = DatabaseManager.QuoteLine(1474);
+                    parts[AspectContext.SelectConfig(500)] = server;
+                    text = string.Concat(parts);
                 }
-                namesCount.ConnectionString = text;
-                namesCount.Open();
+                connection.ConnectionString = text;
+                connection.Open();
                 return AspectContext.SelectConfig(504) != 0;
             }
             catch (Exception)
             {
-                if (((int)namesCount.State == AspectContext.SelectConfig(508) ? 1 : 0) == AspectContext.SelectConfig(512))
+                if (((int)connection.State == AspectContext.SelectConfig(508) ? 1 : 0) == AspectContext.SelectConfig(512))
                 {
-                    dataMap = AspectContext.SelectConfig(516) != 0;
+                    connectionFailed = AspectContext.SelectConfig(516) != 0;
                     return AspectContext.SelectConfig(520) != 0;
                 }
                 return AspectContext.SelectConfig(524) != 0;
             }
         }
 
-        public DataTable ViewMemory(string sql)
+        public DataTable GetTable(string sql)
         {
-            bool flag2 = AspectContext.SelectConfig(528) != 0;
-            if (((int)namesCount.State == AspectContext.SelectConfig(532) ? 1 : 0) == AspectContext.SelectConfig(536))
+            bool opened = AspectContext.SelectConfig(528) != 0;
+            if (((int)connection.State == AspectContext.SelectConfig(532) ? 1 : 0) == AspectContext.SelectConfig(536))
             {
-                flag2 = AspectContext.SelectConfig(540) != 0;
-                UncheckXmlFile();
+                opened = AspectContext.SelectConfig(540) != 0;
+                Open();
             }
             DataTable result = new DataTable();
-            lastManager.CommandTimeout = AspectContext.SelectConfig(544);
-            lastManager.CommandText = sql;
+            command.CommandTimeout = AspectContext.SelectConfig(544);
+            command.CommandText = sql;
             try
             {
-                messageHandle.Fill(result);
+                adapter.Fill(result);
             }
             finally
             {
-                if (flag2)
+                if (opened)
                 {
-                    this.RegisterSolution();
+                    this.Close();
                 }
             }
             return result;
         }
 
-        public DataSet CleanResource(string sql)
+        public DataSet GetDataSet(string sql)
         {
-            bool flag2 = AspectContext.SelectConfig(548) != 0;
-            if (((int)namesCount.State == AspectContext.SelectConfig(552) ? 1 : 0) == AspectContext.SelectConfig(556))
+            bool opened = AspectContext.SelectConfig(548) != 0;
+            if (((int)connection.State == AspectContext.SelectConfig(552) ? 1 : 0) == AspectContext.SelectConfig(556))
             {
-                flag2 = AspectContext.SelectConfig(560) != 0;
-                UncheckXmlFile();
+                opened = AspectContext.SelectConfig(560) != 0;
+                Open();
             }
             DataSet result = new DataSet();
-            lastManager.CommandText = sql;
+            command.CommandText = sql;
             try
             {
-                messageHandle.Fill(result, DatabaseManager.QuoteLine(1551));
+                adapter.Fill(result, DatabaseManager.QuoteLine(1551));
             }
             finally
             {
-                if (flag2)
+                if (opened)
                 {
-                    this.RegisterSolution();
+                    this.Close();
                 }
             }
             return result;
         }
 
-        public string ClearAssembly(string sql, string TH)
+        public string GetFirstValue(string sql, string TH)
         {
-            bool flag2 = AspectContext.SelectConfig(564) != 0;
-            if (((int)namesCount.State == AspectContext.SelectConfig(568) ? 1 : 0) == AspectContext.SelectConfig(572))
+            bool opened = AspectContext.SelectConfig(564) != 0;
+            if (((int)connection.State == AspectContext.SelectConfig(568) ? 1 : 0) == AspectContext.SelectConfig(572))
             {
-                flag2 = AspectContext.SelectConfig(576) != 0;
-                UncheckXmlFile();
+                opened = AspectContext.SelectConfig(576) != 0;
+                Open();
             }
             if (TH != "")
             {
@@ -352,96 +352,96 @@ namespace ZK1404
                     sql = sql.Replace(DatabaseManager.QuoteLine(1623), string.Concat(DatabaseManager.QuoteLine(1573), TH, DatabaseManager.QuoteLine(1608)));
                 }
             }
-            DataTable a = new DataTable();
-            lastManager.CommandText = sql;
+            DataTable table = new DataTable();
+            command.CommandText = sql;
             try
             {
-                messageHandle.Fill(a);
+                adapter.Fill(table);
             }
             finally
             {
-                if (flag2)
+                if (opened)
                 {
-                    this.RegisterSolution();
+                    this.Close();
                 }
             }
-            if (a.Rows.Count > AspectContext.SelectConfig(580))
+            if (table.Rows.Count > AspectContext.SelectConfig(580))
             {
-                return a.Rows[AspectContext.SelectConfig(584)][AspectContext.SelectConfig(588)].ToString();
+                return table.Rows[AspectContext.SelectConfig(584)][AspectContext.SelectConfig(588)].ToString();
             }
             return "";
         }
 
-        public int CheckActivity(string sql, bool commit = false)
+        public int Execute(string sql, bool commit = false)
         {
-            bool flag2 = AspectContext.SelectConfig(592) != 0;
-            if (((int)namesCount.State == AspectContext.SelectConfig(596) ? 1 : 0) == AspectContext.SelectConfig(600))
+            bool opened = AspectContext.SelectConfig(592) != 0;
+            if (((int)connection.State == AspectContext.SelectConfig(596) ? 1 : 0) == AspectContext.SelectConfig(600))
             {
-                flag2 = AspectContext.SelectConfig(604) != 0;
-                UncheckXmlFile();
+                opened = AspectContext.SelectConfig(604) != 0;
+                Open();
             }
-            lastManager.CommandText = sql;
-            int num = AspectContext.SelectConfig(608);
-            SqlCommand command = lastManager;
+            command.CommandText = sql;
+            int result = AspectContext.SelectConfig(608);
+            SqlCommand sqlCommand = command;
             try
             {
-                num = lastManager.ExecuteNonQuery();
+                result = command.ExecuteNonQuery();
             }
             finally
             {
-                if (command != null)
+                if (sqlCommand != null)
                 {
-                    command.Dispose();
+                    sqlCommand.Dispose();
                 }
-                if (flag2)
+                if (opened)
                 {
-                    this.RegisterSolution();
+                    this.Close();
                 }
             }
-            return num;
+            return result;
         }
 
-        public void ListAssembly(string sql, string LC, byte[] mc2)
+        public void ExecuteWithBytes(string sql, string parameterName, byte[] value)
         {
-            SqlConnection connection = new SqlConnection(nameCollection);
-            SqlCommand sqlCommand = new SqlCommand(sql, connection);
-            sqlCommand.Parameters.Add(new SqlParameter(LC, mc2));
-            connection.Open();
+            SqlConnection sqlConnection = new SqlConnection(connectionString);
+            SqlCommand sqlCommand = new SqlCommand(sql, sqlConnection);
+            sqlCommand.Parameters.Add(new SqlParameter(parameterName, value));
+            sqlConnection.Open();
             try
             {
                 sqlCommand.ExecuteNonQuery();
             }
             finally
             {
-                connection.Close();
+                sqlConnection.Close();
                 sqlCommand.Dispose();
             }
         }
 
-        public void RegisterSolution()
+        public void Close()
         {
-            namesCount.Close();
+            connection.Close();
         }
 
-        public static string ExitBitmap(DataTable dt)
+        public static string ColumnsAndValues(DataTable table)
         {
-            string text = DatabaseManager.QuoteLine(1961);
-            string text2 = DatabaseManager.QuoteLine(2006);
-            IEnumerator enumerator = dt.Columns.GetEnumerator();
+            string columns = DatabaseManager.QuoteLine(1961);
+            string values = DatabaseManager.QuoteLine(2006);
+            IEnumerator enumerator = table.Columns.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
                 {
                     DataColumn dataColumn = (DataColumn)enumerator.Current;
-                    text = string.Concat(text, dataColumn.ColumnName, DatabaseManager.QuoteLine(2025));
+                    columns = string.Concat(columns, dataColumn.ColumnName, DatabaseManager.QuoteLine(2025));
                     string typeName = dataColumn.DataType.Name;
                     if (typeName != null && typeName == DatabaseManager.QuoteLine(2028))
                     {
-                        text2 = string.Concat(text2, DatabaseManager.QuoteLine(2041), dt.Rows[AspectContext.SelectConfig(656)][dataColumn.ColumnName].ToString(), DatabaseManager.QuoteLine(2046));
+                        values = string.Concat(values, DatabaseManager.QuoteLine(2041), table.Rows[AspectContext.SelectConfig(656)][dataColumn.ColumnName].ToString(), DatabaseManager.QuoteLine(2046));
                     }
                     else
                     {
-                        text2 = string.Concat(text2, dt.Rows[AspectContext.SelectConfig(660)][dataColumn.ColumnName].ToString(), DatabaseManager.QuoteLine(2025));
+                        values = string.Concat(values, table.Rows[AspectContext.SelectConfig(660)][dataColumn.ColumnName].ToString(), DatabaseManager.QuoteLine(2025));
                     }
                 }
             }
@@ -453,31 +453,31 @@ namespace ZK1404
                     disposable.Dispose();
                 }
             }
-            return string.Concat(text.Remove(text.Length - AspectContext.SelectConfig(664), AspectContext.SelectConfig(668)), DatabaseManager.QuoteLine(2051), text2.Remove(text2.Length - AspectContext.SelectConfig(672), AspectContext.SelectConfig(676)), DatabaseManager.QuoteLine(2051));
+            return string.Concat(columns.Remove(columns.Length - AspectContext.SelectConfig(664), AspectContext.SelectConfig(668)), DatabaseManager.QuoteLine(2051), values.Remove(values.Length - AspectContext.SelectConfig(672), AspectContext.SelectConfig(676)), DatabaseManager.QuoteLine(2051));
         }
 
-        public bool SearchBuilder(string action)
+        public bool ExecuteOnDatabase(string action)
         {
             bool result;
             try
             {
                 SqlConnection.ClearAllPools();
-                UncheckXmlFile();
-                string[] array = new string[AspectContext.SelectConfig(680)];
-                array[AspectContext.SelectConfig(684)] = DatabaseManager.QuoteLine(2054);
-                array[AspectContext.SelectConfig(688)] = managerDisposed;
-                array[AspectContext.SelectConfig(692)] = DatabaseManager.QuoteLine(2087);
-                array[AspectContext.SelectConfig(696)] = action;
-                array[AspectContext.SelectConfig(700)] = DatabaseManager.QuoteLine(1113);
-                string sql = string.Concat(array);
-                lastManager.CommandTimeout = AspectContext.SelectConfig(704);
-                CheckActivity(sql, AspectContext.SelectConfig(708) != 0);
-                RegisterSolution();
+                Open();
+                string[] parts = new string[AspectContext.SelectConfig(680)];
+                parts[AspectContext.SelectConfig(684)] = DatabaseManager.QuoteLine(2054);
+                parts[AspectContext.SelectConfig(688)] = database;
+                parts[AspectContext.SelectConfig(692)] = DatabaseManager.QuoteLine(2087);
+                parts[AspectContext.SelectConfig(696)] = action;
+                parts[AspectContext.SelectConfig(700)] = DatabaseManager.QuoteLine(1113);
+                string sql = string.Concat(parts);
+                command.CommandTimeout = AspectContext.SelectConfig(704);
+                Execute(sql, AspectContext.SelectConfig(708) != 0);
+                Close();
                 result = AspectContext.SelectConfig(712) != 0;
             }
             catch (Exception)
             {
-                RegisterSolution();
+                Close();
                 result = AspectContext.SelectConfig(716) != 0;
             }
             return result;

@@ -289,12 +289,12 @@ namespace ZK1404
 		private void ImportFromDatabase(object sender, EventArgs e)
 		{
 			FormLayout database = new FormLayout();
-			// The grid is cleared only after ReplaceView succeeds. On failure the current rows are
+			// The grid is cleared only after LoadSettings succeeds. On failure the current rows are
 			// left untouched.
-			if (database.ReplaceView(DatabaseManager.QuoteLine(3571)))
+			if (database.LoadSettings(DatabaseManager.QuoteLine(3571)))
 			{
 				this.grid.Rows.Clear();
-				DataTable dataTable = database.ViewMemory(DatabaseManager.QuoteLine(3588));
+				DataTable dataTable = database.GetTable(DatabaseManager.QuoteLine(3588));
 				for (int i = AspectContext.SelectConfig(1380); i < dataTable.Rows.Count; i += AspectContext.SelectConfig(1412))
 				{
 					DataGridViewRowCollection rows = this.grid.Rows;

@@ -180,10 +180,10 @@ namespace ZK1404.Tests
             try
             {
                 File.WriteAllText(path, encode("server;base;user;secret"));
-                Assert.True(new FormLayout().ReplaceView(Q(3571)));
-                Assert.Equal(new[] { "server", "base", "user", "secret" }, new[] { FormLayout.dataSet, FormLayout.managerDisposed, FormLayout.addressCache, FormLayout.variableCount });
+                Assert.True(new FormLayout().LoadSettings(Q(3571)));
+                Assert.Equal(new[] { "server", "base", "user", "secret" }, new[] { FormLayout.server, FormLayout.database, FormLayout.user, FormLayout.password });
                 File.WriteAllText(path, encode("server"));
-                Assert.False(new FormLayout().ReplaceView(Q(3571)));
+                Assert.False(new FormLayout().LoadSettings(Q(3571)));
             }
             finally
             {
