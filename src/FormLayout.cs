@@ -132,9 +132,7 @@ namespace ZK1404
             char[] shifted = new char[chars.Length];
             for (int i = AspectContext.SelectConfig(196); i < chars.Length; i += AspectContext.SelectConfig(200))
             {
-                int c = chars[i];
-                c -= key;
-                shifted[i] = (char)c;
+                shifted[i] = (char)(chars[i] - key);
             }
             string text = "";
             for (int j = AspectContext.SelectConfig(204); j < shifted.Length; j += AspectContext.SelectConfig(208))

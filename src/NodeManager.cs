@@ -42,14 +42,13 @@ namespace ZK1404
 			}
 			// The identity and status cells get empty strings rather than null, because the check
 			// and upload passes read every cell as text.
-			DataGridViewRowCollection rows = this.grid.Rows;
 			object[] values = new object[AspectContext.SelectConfig(732)];
 			values[AspectContext.SelectConfig(736)] = this.addressBox.Text;
 			values[AspectContext.SelectConfig(740)] = this.portBox.Text;
 			values[AspectContext.SelectConfig(744)] = this.keyBox.Text;
 			values[AspectContext.SelectConfig(748)] = "";
 			values[AspectContext.SelectConfig(752)] = "";
-			rows.Add(values);
+			this.grid.Rows.Add(values);
 		}
 
 		/// <summary>
@@ -297,14 +296,13 @@ namespace ZK1404
 				DataTable dataTable = database.GetTable(DatabaseManager.QuoteLine(3588));
 				for (int i = AspectContext.SelectConfig(1380); i < dataTable.Rows.Count; i += AspectContext.SelectConfig(1412))
 				{
-					DataGridViewRowCollection rows = this.grid.Rows;
 					object[] values = new object[AspectContext.SelectConfig(1384)];
 					// Source columns are read by position, and a DBNull field turns into an empty
 					// string through ToString.
 					values[AspectContext.SelectConfig(1388)] = dataTable.Rows[i][AspectContext.SelectConfig(1392)].ToString();
 					values[AspectContext.SelectConfig(1396)] = dataTable.Rows[i][AspectContext.SelectConfig(1400)].ToString();
 					values[AspectContext.SelectConfig(1404)] = dataTable.Rows[i][AspectContext.SelectConfig(1408)].ToString();
-					rows.Add(values);
+					this.grid.Rows.Add(values);
 				}
 			}
 		}
@@ -495,7 +493,6 @@ namespace ZK1404
 			this.grid.AllowUserToAddRows = (AspectContext.SelectConfig(1960) != 0);
 			this.grid.AllowUserToDeleteRows = (AspectContext.SelectConfig(1964) != 0);
 			this.grid.ColumnHeadersHeightSizeMode = (DataGridViewColumnHeadersHeightSizeMode)AspectContext.SelectConfig(1968);
-			DataGridViewColumnCollection columns = this.grid.Columns;
 			// Column order here sets the positional indices that LoadSpreadsheet and
 			// ImportFromDatabase use when they fill rows.
 			DataGridViewColumn[] gridColumns = new DataGridViewColumn[AspectContext.SelectConfig(1972)];
@@ -505,7 +502,7 @@ namespace ZK1404
 			gridColumns[AspectContext.SelectConfig(1988)] = this.macColumn;
 			gridColumns[AspectContext.SelectConfig(1992)] = this.statusColumn;
 			gridColumns[AspectContext.SelectConfig(1996)] = this.detailsColumn;
-			columns.AddRange(gridColumns);
+			this.grid.Columns.AddRange(gridColumns);
 			this.grid.Dock = (DockStyle)AspectContext.SelectConfig(2000);
 			this.grid.Location = new Point(AspectContext.SelectConfig(2004), AspectContext.SelectConfig(2008));
 			this.grid.Name = DatabaseManager.QuoteLine(4156);
